@@ -23,10 +23,11 @@ public class Tests {
 	}
 
 	[Fact]
-	public void Damage_Off_The_Train () {
+	public void Hits_Off_The_Train () {
 		chest.Damage_Enemey(50);
 		chest.Selected_Body_Part = Head;
-		chest.Damage_Enemey(50);
+		chest.Damage_Enemey(25);
+		chest.Fake_Damage(25);
 		Assert.True(Object.FindObjectOfType<AudioSource>().isPlaying);
 		Engine.Step(0.4f);
 		Assert.Null(Object.FindObjectOfType<Enemy_AI_Human>());
@@ -36,7 +37,7 @@ public class Tests {
 	[InlineData(Head)]
 	[InlineData(Chest)]
 	[InlineData(FullBody)]
-	public void Death_On_The_Train (Enemy_Body.Body_Type part) {
+	public void Hits_On_The_Train (Enemy_Body.Body_Type part) {
 		head.Selected_Body_Part = part;
 		head.Damage_Enemey(0);
 		Engine.Step(0.4f);

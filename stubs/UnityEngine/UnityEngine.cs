@@ -3,7 +3,7 @@ global using Vector3 = System.Numerics.Vector3;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
+using static System.Reflection.BindingFlags;
 
 namespace UnityEngine;
 
@@ -80,7 +80,7 @@ public class Behaviour : Component { public bool enabled = true; }
 public class MonoBehaviour : Behaviour {
 	internal bool started;
 
-	internal object Call(string method) => GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
+	internal object Call(string method) => GetType().GetMethod(method, Instance | Public | NonPublic)?.Invoke(this, null);
 
 	public void StartCoroutine(string methodName) {
 		var routine = (System.Collections.IEnumerator)Call(methodName);
@@ -104,8 +104,8 @@ public class Transform : Component {
 		set => localPosition = value - (parent?.position ?? default);
 	}
 
-	public void LookAt(Vector3 worldPosition) {
-		if (worldPosition != position) forward = Vector3.Normalize(worldPosition - position);
+	public void LookAt(Vector3 target) {
+		if (target != position) forward = Vector3.Normalize(target - position);
 	}
 }
 
