@@ -24,10 +24,10 @@ public class Camera_CrossAlerter : MonoBehaviour {
         if (Physics.Raycast(ray, out hit, 100f))
         {
             // The tag is read from the root, so any child collider of an enemy counts.
-            if (hit.transform.gameObject.transform.root.transform.gameObject.CompareTag("Enemy")){
+            if (hit.transform.root.gameObject.CompareTag("Enemy")){
                 ref_crossHair.color = Color.red;
             }
-            else if (hit.transform.gameObject.transform.root.transform.gameObject.CompareTag("Flesh"))
+            else if (hit.transform.root.gameObject.CompareTag("Flesh"))
             {
                 ref_crossHair.color = Color.green;
             }
