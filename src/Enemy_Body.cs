@@ -24,9 +24,9 @@ public class Enemy_Body : MonoBehaviour {
 	public void Fake_Damage(float damge){
         if (!isOnTrain)
         {
-            transform.gameObject.transform.root.gameObject.GetComponent<Enemy_AI_Human>().ApplyDamage(damge);
+            transform.root.GetComponent<Enemy_AI_Human>().ApplyDamage(damge);
         } else {
-            transform.gameObject.transform.root.gameObject.GetComponent<Enemy_Movement>().death();
+            transform.root.GetComponent<Enemy_Movement>().death();
         }
     }
 
@@ -40,23 +40,23 @@ public class Enemy_Body : MonoBehaviour {
 			// On a train the damage amount is ignored and the enemy dies at once; the headshot
 			// sound plays either way.
 			if(!isOnTrain)
-				transform.gameObject.transform.root.gameObject.GetComponent<Enemy_AI_Human>().ApplyDamage(damge);
+				transform.root.GetComponent<Enemy_AI_Human>().ApplyDamage(damge);
 			else
-				transform.gameObject.transform.root.gameObject.GetComponent<Enemy_Movement>().death();
+				transform.root.GetComponent<Enemy_Movement>().death();
 			break;
 		case Body_Type.Chest:
 			if(!isOnTrain)
-				transform.gameObject.transform.root.gameObject.GetComponent<Enemy_AI_Human>().ApplyDamage(damge);
+				transform.root.GetComponent<Enemy_AI_Human>().ApplyDamage(damge);
 			else
-				transform.gameObject.transform.root.gameObject.GetComponent<Enemy_Movement>().death();
+				transform.root.GetComponent<Enemy_Movement>().death();
 			break;
 		case Body_Type.FullBody:
 			if(!isOnTrain){
-				transform.gameObject.transform.root.gameObject.GetComponent<Enemy_AI_Human>().ApplyDamage(damge);
+				transform.root.GetComponent<Enemy_AI_Human>().ApplyDamage(damge);
 			}
 			else{
 				Debug.Log("in here :" + transform.root.gameObject.name);
-				transform.root.transform.GetComponent<Enemy_Movement>().death();
+				transform.root.GetComponent<Enemy_Movement>().death();
 			}
 			break;
 		}
