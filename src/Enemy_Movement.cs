@@ -57,7 +57,7 @@ public class Enemy_Movement : MonoBehaviour {
 		}
 
      public void muzzlflash () { 
-		muzzl.gameObject.SetActive(true);
+		muzzl.SetActive(true);
 	}
 
 

@@ -56,7 +56,6 @@ public class GameObject : Object {
 		Engine.scene.Add(this);
 	}
 
-	public GameObject gameObject => this;
 	internal void Later(float delay, Func<float> run) => timers.Add((Engine.now + delay, run));
 	public bool CompareTag(string tag) => this.tag == tag;
 	public void SetActive(bool value) => activeSelf = value;
