@@ -13,7 +13,7 @@ public class Heli_Intro : MonoBehaviour
     void Start()
     {
        
-        story = ref_copyFrom_txt.text.ToString();
+        story = ref_copyFrom_txt.text;
 
         // Started by name, so renaming PlayText stops the typing without a compile error.
         StartCoroutine("PlayText");
@@ -34,13 +34,9 @@ public class Heli_Intro : MonoBehaviour
 	{
 		var fullText = story;
 
-		var currentText = "";
-
 		for (var i = 0; i < fullText.Length; i++) 
 		{
-			currentText = fullText[i].ToString();
-
-			ref_Typer_txt.text += currentText;
+			ref_Typer_txt.text += fullText[i];
 			
 			// Each character waits 0.08 seconds, so a 100-character story takes about 8 seconds to
 			// type.
